@@ -3,7 +3,50 @@ using UnityEngine;
 [System.Serializable]
 public partial class SaveLoadScr : MonoBehaviour
 {
-    
+    public static int CurrentLevel;
+    public static int CurrentWorld;
+    public static int Lives;
+    public static int CharSelect;
+    public static int LevelsUnlocked;
+    public static int Score;
+    public static int WaLaStr;
+    public static int WaLbStr;
+    public static int WaLcStr;
+    public static int WaLdStr;
+    public static int WaLeStr;
+    public static int WaLfStr;
+    public static int WbLaStr;
+    public static int WbLbStr;
+    public static int WbLcStr;
+    public static int WbLdStr;
+    public static int WbLeStr;
+    public static int WbLfStr;
+    public static int WcLaStr;
+    public static int WcLbStr;
+    public static int WcLcStr;
+    public static int WcLdStr;
+    public static int WcLeStr;
+    public static int WcLfStr;
+    public static int WdLaStr;
+    public static int WdLbStr;
+    public static int WdLcStr;
+    public static int WdLdStr;
+    public static int WdLeStr;
+    public static int WdLfStr;
+    public static int TrfA;
+    public static int TrfB;
+    public static int TrfC;
+    public static int TrfD;
+    public static int TrfE;
+    public static int TrfF;
+    public static int TrfG;
+    public static int TrfH;
+    public static int TrfI;
+    public static int TrfJ;
+    public static int EnemiesSmacked;
+    public static int TotalStars;
+    public static float GlobalVolume;
+
     /// <summary>
     /// Runs once, before any instance exists; it sets the statics only. Start then overwrites
     /// world, level and volume again on every scene load.
