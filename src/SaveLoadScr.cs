@@ -76,10 +76,9 @@ public partial class SaveLoadScr : MonoBehaviour
     
     public virtual void getScores()
     {
-        bool keyExists = true;
         // Only the "LevelsUnlocked" key decides which branch runs. If it exists, every other key
         // is read, even if it was never written.
-        if (PlayerPrefs.HasKey("LevelsUnlocked") == keyExists)
+        if (PlayerPrefs.HasKey("LevelsUnlocked"))
         {
             // PlayerPrefs.GetInt returns 0 for a missing key, so absent ratings, trophies or
             // counts load as 0.
